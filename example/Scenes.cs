@@ -1,0 +1,61 @@
+// The host's part, in place of Unity's scene files: builds each scene's objects that the game's scripts find by name or take
+// as fields, with the components that they ask for and the game's scripts where the scene would attach them.
+using UnityEngine;
+
+public static class Scenes
+{
+	public static void Build(string name)
+	{
+		switch (name)
+		{
+			case "mainmenu": MainMenu(); break;
+		}
+	}
+
+	static GameObject Make(string name, float x = 0, float y = 0, GameObject parent = null)
+	{
+		var g = new GameObject(name);
+		g.transform.position = new Vector3(x, y, 0);
+		if (parent != null) g.transform.parent = parent.transform;
+		return g;
+	}
+
+	static GameObject With<T>(this GameObject g) where T : Component
+	{
+		g.AddComponent<T>();
+		return g;
+	}
+
+	static GameObject MainCamera(float x = 0, float y = 0)
+	{
+		var g = Make("Main Camera").With<Camera>();
+		g.transform.position = new Vector3(x, y, -10);
+		g.tag = "MainCamera";
+		return g;
+	}
+
+	static GameObject Button(string name, float x, float y, GameObject target, string message, bool enabled = false, object argument = null)
+	{
+		var g = Make(name, x, y).With<tk2dSprite>().With<BoxCollider>();
+		var button = g.AddComponent<tk2dButton>();
+		button.targetObject = target;
+		button.messageName = message;
+		button.messageArgument = argument;
+		button.enabled = enabled;
+		return g;
+	}
+
+	static void MainMenu()
+	{
+		MainCamera();
+		Make("music").With<AudioSource>().With<BgSoundController>();
+		var menu = Make("mainmenu").With<mainmenu>();
+		Make("txt", -1.27f, 7).With<tk2dSprite>();
+		Button("play", 0, -1.5f, menu, "loadscene");
+		Button("rate", 3, -1.5f, menu, "rate_us");
+		Button("moreGame", -3, -1.5f, menu, "moregame_us", true);
+		var dialogue = Make("dialoge", 10.6f, 0).With<tk2dSprite>();
+		Button("Yes", 9.6f, -1, menu, "Yess", true).transform.parent = dialogue.transform;
+		Button("No", 11.6f, -1, menu, "Noo", true).transform.parent = dialogue.transform;
+	}
+}

@@ -1,0 +1,2 @@
+public class drag5 : drag4 {
+}

@@ -1,0 +1,2 @@
+public class drag6 : drag4 {
+}

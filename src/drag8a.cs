@@ -1,0 +1,2 @@
+public class drag8a : drag4 {
+}

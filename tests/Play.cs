@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Plays the game as a user would, through the host's scenes: the engine's state is shared, so each test starts afresh.
+static class Play
+{
+	public static void Start(string scene)
+	{
+		Player.Reset();
+		Player.Builder = Scenes.Build;
+		Player.Load(scene);
+	}
+
+	public static GameObject Find(string name) { return GameObject.Find(name); }
+	public static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
+	public static bool On(string button) { return Get<tk2dButton>(button).enabled; }
+	public static void Click(string name) { Player.Click(Find(name).transform.position); }
+
+	// Presses the object, moves the mouse to the point over a few frames, and lets go.
+	public static void Drag(string name, Vector3 to)
+	{
+		var from = Find(name).transform.position;
+		Player.Press(from);
+		for (int i = 1; i <= 10; i++) Player.Move(from + (to - from) * (i / 10f));
+		Player.Release();
+	}
+
+	public static string Log(Action play)
+	{
+		var log = new StringWriter();
+		var console = Console.Out;
+		Console.SetOut(log);
+		try { play(); } finally { Console.SetOut(console); }
+		return log.ToString();
+	}
+}
