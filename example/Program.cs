@@ -9,3 +9,10 @@ Player.RunUntil(() => GameObject.Find("play").GetComponent<tk2dButton>().enabled
 Console.WriteLine("the title has dropped in at " + GameObject.Find("txt").transform.position + "; Play is on");
 Player.Click(GameObject.Find("play").transform.position);
 Console.WriteLine("Play clicked, loaded: " + Application.loadedLevelName);
+Player.RunUntil(() => Application.loadedLevelName == "scene1", 10);
+Console.WriteLine("the intro's titles have grown, loaded: " + Application.loadedLevelName);
+Player.Frame();
+Player.Click(GameObject.Find("t1").transform.position);
+Console.WriteLine("level 1 chosen, the loading bar fills");
+Player.RunUntil(() => Application.loadedLevelName != "scene1", 10);
+Console.WriteLine("loaded: " + Application.loadedLevelName);

@@ -9,6 +9,9 @@ public static class Scenes
 		switch (name)
 		{
 			case "mainmenu": MainMenu(); break;
+			case "scene": Intro(); break;
+			case "scene1": LevelSelect(); break;
+			case "scene10": EndScreen(); break;
 		}
 	}
 
@@ -57,5 +60,37 @@ public static class Scenes
 		var dialogue = Make("dialoge", 10.6f, 0).With<tk2dSprite>();
 		Button("Yes", 9.6f, -1, menu, "Yess", true).transform.parent = dialogue.transform;
 		Button("No", 11.6f, -1, menu, "Noo", true).transform.parent = dialogue.transform;
+	}
+
+	static void Intro()
+	{
+		MainCamera();
+		for (int i = 0; i < 4; i++) Make("txt" + i, 0, 2 - i).With<tk2dSprite>();
+		Make("snf").With<AudioSource>();
+		Make("scene").With<scene>();
+	}
+
+	// Level n's button tn sends step1(n); the others wait off screen to the right, each with its lock ln.
+	static void LevelSelect()
+	{
+		MainCamera();
+		var select = Make("scene1");
+		Button("right", 6, -0.57f, select, "right_btn");
+		Button("left", -6, -0.57f, select, "left_btn");
+		Button("t1", 0, -0.57f, select, "step1", true, 1);
+		for (int n = 2; n <= 7; n++) Make("l" + n, 8.16f, -0.57f, Button("t" + n, 8.16f, -0.57f, select, "step1", true, n)).With<tk2dSprite>();
+		var levels = select.AddComponent<scene1>();
+		levels.fill = Make("fill", 0, -3).With<tk2dClippedSprite>();
+		levels.bad = Make("bad").With<tk2dSprite>();
+		levels.bad.SetActive(false);
+	}
+
+	static void EndScreen()
+	{
+		MainCamera();
+		var end = Make("scene10").With<scene10>();
+		Button("replay", 10, -0.774f, end, "ree");
+		Button("rateus", 10, -2.27f, end, "rate");
+		Button("home", 10, 0.76f, end, "ho");
 	}
 }
