@@ -11,6 +11,7 @@ public static class Scenes
 			case "mainmenu": MainMenu(); break;
 			case "scene": Intro(); break;
 			case "scene1": LevelSelect(); break;
+			case "scene4": Level3(); break;
 			case "scene10": EndScreen(); break;
 		}
 	}
@@ -46,6 +47,33 @@ public static class Scenes
 		button.messageArgument = argument;
 		button.enabled = enabled;
 		return g;
+	}
+
+	static GameObject Sized(this GameObject g, float width, float height, bool enabled = true)
+	{
+		var box = g.GetComponent<BoxCollider>() ?? g.AddComponent<BoxCollider>();
+		box.size = new Vector3(width, height, 1);
+		box.enabled = enabled;
+		return g;
+	}
+
+	// The sounds and particles of a reward: greetN, taskN and prN.
+	static void Rewards(int count = 9)
+	{
+		for (int n = 1; n <= count; n++)
+		{
+			Make("greet" + n).With<AudioSource>();
+			Make("task" + n).With<AudioSource>();
+			Make("pr" + n).With<ParticleSystem>();
+		}
+	}
+
+	// The hint arrow, the Next button that the level's object answers, and the rewards.
+	static void Hints(GameObject level)
+	{
+		Make("Arrow1").With<tk2dSprite>();
+		Button("next", 6, 3, level, "nxt_btn");
+		Rewards();
 	}
 
 	static void MainMenu()
@@ -92,5 +120,26 @@ public static class Scenes
 		Button("replay", 10, -0.774f, end, "ree");
 		Button("rateus", 10, -2.27f, end, "rate");
 		Button("home", 10, 0.76f, end, "ho");
+	}
+
+	// Level 3: hoe, bucket and cement wait off screen to the right, the barrels below them, the truck off screen to the left.
+	static void Level3()
+	{
+		MainCamera();
+		var go = Make("scene4");
+		Hints(go);
+		Button("rots", -0.62f, 0, go, "btn").With<tk2dSpriteAnimator>().Sized(2, 2);
+		Make("mixture").With<ParticleSystem>();
+		Make("Concrete").With<AudioSource>();
+		Make("bus").With<AudioSource>();
+		var level = go.AddComponent<scene4>();
+		level.hoe = Make("hoe", 10, 0.58f).Sized(1, 1, false).With<colider4>();
+		level.bucket = Make("bucket", 10, 0.58f).Sized(1, 1, false).With<colider4>();
+		level.cement = Make("cement", 10, 0.58f).Sized(1, 1, false).With<colider4>();
+		level.truck = Make("truck", -12, -2.344f).Sized(3.4f, 1.2f);
+		level.tire1 = Make("tire1", -13, -2.9f, level.truck);
+		level.tire2 = Make("tire2", -11, -2.9f, level.truck);
+		level.barrels.Add(null);
+		for (int n = 1; n <= 4; n++) level.barrels.Add(Make("barrel" + n, 10, -2.67f).With<SpriteRenderer>().Sized(1, 1).With<colider4>());
 	}
 }

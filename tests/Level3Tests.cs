@@ -1,0 +1,51 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class Level3Tests
+{
+	static readonly string[] tools = { "hoe", "bucket", "cement", "barrel1", "barrel2", "barrel3", "barrel4" };
+
+	// The tool that the hint arrow points at, once it can be dragged.
+	static string Offered()
+	{
+		return tools.FirstOrDefault(t => Play.Find(t).GetComponent<drag4>() != null && Play.Get<drag4>(t).pos.x == Play.Find(t).transform.position.x);
+	}
+
+	[Fact]
+	public void Level_3_mixes_concrete_fills_four_barrels_and_the_truck_takes_them_away()
+	{
+		Play.Start("scene4");
+		while (Player.RunUntil(() => Play.On("next") || Play.On("rots") || Offered() != null, 15) && !Play.On("next"))
+		{
+			Player.Frame();
+			if (Play.On("rots")) Play.Click("rots");
+			else Play.Drag(Offered(), Play.Find(GameManager.Instance.p2 && Offered() != "hoe" ? "truck" : "rots").transform.position);
+		}
+		var truck = Play.Find("truck").transform;
+		Assert.Equal(-6.75f, truck.position.x, 3);
+		for (int n = 1; n <= 4; n++)
+		{
+			Assert.Equal(truck, Play.Find("barrel" + n).transform.parent);
+			Assert.Equal(-1.79f, Play.Find("barrel" + n).transform.position.y, 3);
+		}
+		Play.Click("next");
+		Assert.Equal(1, PlayerPrefs.GetInt("level4_saves"));
+		Assert.Equal("scene1", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void A_tool_dropped_away_from_its_target_goes_back_and_nothing_advances()
+	{
+		Play.Start("scene4");
+		Assert.True(Player.RunUntil(() => Offered() == "hoe", 3));
+		Player.Frame();
+		Play.Drag("hoe", new Vector3(2, 3, 0));
+		Player.Run(2);
+		Assert.Equal(4.28f, Play.Find("hoe").transform.position.x, 3);
+		Assert.Equal(0.58f, Play.Find("hoe").transform.position.y, 3);
+		Assert.True(GameManager.Instance.p1);
+		Assert.False(GameManager.Instance.p2);
+		Assert.Equal(10, Play.Find("bucket").transform.position.x);
+	}
+}
