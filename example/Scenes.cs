@@ -12,6 +12,8 @@ public static class Scenes
 			case "scene": Intro(); break;
 			case "scene1": LevelSelect(); break;
 			case "scene4": Level3(); break;
+			case "scene5": Level4Walls(); break;
+			case "scene6": Level4Finish(); break;
 			case "scene10": EndScreen(); break;
 		}
 	}
@@ -55,6 +57,28 @@ public static class Scenes
 		box.size = new Vector3(width, height, 1);
 		box.enabled = enabled;
 		return g;
+	}
+
+	static GameObject Faded(this GameObject g)
+	{
+		g.AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+		return g;
+	}
+
+	// The trowel: showel, the button that fills it, and showelP, the filled trowel that is dragged, with the level's trigger script T.
+	static void Trowel<T>(GameObject level) where T : Component
+	{
+		Button("showel", -1, -6, level, "btn2").With<Animator>().Sized(1, 1, false);
+		var trowel = Make("showelP", -10, -10).Sized(1, 1, false).With<T>();
+		var cement = Make("showelP0", -10, -10, trowel).With<Animator>().With<tk2dSprite>();
+		Make("cement", -10, -10, cement).With<SpriteRenderer>();
+	}
+
+	// A piece that is placed on its outline nameNa: it waits at the start, its outline where it goes, hidden until pressed.
+	static void Outlined(string name, Vector3 start, Vector3 outline)
+	{
+		Make(name, start.x, start.y);
+		Make(name + "a", outline.x, outline.y).Faded();
 	}
 
 	// The sounds and particles of a reward: greetN, taskN and prN.
@@ -141,5 +165,66 @@ public static class Scenes
 		level.tire2 = Make("tire2", -11, -2.9f, level.truck);
 		level.barrels.Add(null);
 		for (int n = 1; n <= 4; n++) level.barrels.Add(Make("barrel" + n, 10, -2.67f).With<SpriteRenderer>().Sized(1, 1).With<colider4>());
+	}
+
+	// Level 4, walls: the counter runs 1-46 over the layers of cement and the walls between them.
+	static void Level4Walls()
+	{
+		var camera = MainCamera();
+		var go = Make("scene5");
+		Hints(go);
+		Make("Arrow").With<tk2dSprite>();
+		Make("click").With<AudioSource>();
+		Button("rots", -8.78f, -2.6f, go, "btn").With<tk2dSpriteAnimator>();
+		Make("base");
+		Make("mixture").With<ParticleSystem>();
+		Make("Concrete").With<AudioSource>();
+		Make("bus").With<AudioSource>();
+		Trowel<colider5>(go);
+		var level = go.AddComponent<scene5>();
+		level.cam = camera;
+		level.truck = Make("truck", -4, -3.08f);
+		level.tire1 = Make("tire1", -5, -3.5f, level.truck);
+		level.tire2 = Make("tire2", -3, -3.5f, level.truck);
+		level.bowl = Make("bowl", -8.64f, -10).Sized(1, 1, false);
+		Make("cement", -8.64f, -10, level.bowl);
+		level.barel = Make("barel", -2, -10).Sized(1, 1, false).With<colider5>();
+		Make("pour", -2, -10, level.barel).With<ParticleSystem>();
+		level.barel2 = Make("barel2", 12, 0.62f).Sized(1, 1).With<colider5>();
+		Make("pour2", 12, 0.62f, level.barel2).With<ParticleSystem>();
+		level.innerlayer = Make("innerlayer");
+		level.bg2 = Make("bg2");
+		level.bg2.SetActive(false);
+		Make("rope", 2.54f, 13.74f);
+		Make("rod", 1.32f, 3.87f).Sized(1, 1);
+		for (int n = 1; n <= 46; n++)
+			if (n <= 23 && n % 2 == 1 || n >= 25 && n <= 28 || n >= 30 && n <= 40 && n % 2 == 0)
+			{
+				var layer = Make("layer" + n, n * 0.4f - 9, 5.5f).Faded().Sized(1, 1, false);
+				layer.tag = "tag" + (1 + n % 6);
+				Make("place" + n, n * 0.4f - 9, 5.5f, layer);
+			}
+			else Outlined("wall" + n, n == 29 || n >= 42 ? new Vector3(2.54f, 12.74f) : new Vector3(-20, 0), new Vector3(n * 0.4f - 9, -7));
+	}
+
+	// Level 4, finish: four layers of cement, the kandi on two, 22 items on their outlines, five pillars painted.
+	static void Level4Finish()
+	{
+		var camera = MainCamera();
+		var go = Make("scene6");
+		Hints(go);
+		Make("click").With<AudioSource>();
+		Trowel<colider6>(go);
+		var level = go.AddComponent<scene6>();
+		level.cam = camera;
+		level.bowl = Make("bowl", -6.49f, -10);
+		Make("cement", -6.49f, -10, level.bowl);
+		level.kandi = Make("kandi", 10, -5.25f).Sized(1, 1, false).With<colider6>();
+		level.paint = Make("paint", -3.83f, -10);
+		level.brush = Button("brush", -3.83f, -10, go, "btn").Sized(1, 1, false).With<colider6>();
+		for (int n = 1; n <= 4; n++) Make("place" + n, n * 2 - 7, 0, Make("layer" + n, n * 2 - 7, 0).Faded().Sized(1, 1, false));
+		for (int n = 1; n <= 2; n++) Make("cemented" + n, n * 6 - 9, -2).Sized(1, 1, false);
+		for (int n = 1; n <= 22; n++) Outlined("item" + n, new Vector3(-20, 0), new Vector3(n * 0.6f - 8, 3.5f));
+		for (int n = 1; n <= 5; n++) Make("pilar" + n, n * 2.5f - 8, 1.5f).Faded().Sized(1, 1, false);
 	}
 }

@@ -6,22 +6,13 @@ public class Level3Tests
 {
 	static readonly string[] tools = { "hoe", "bucket", "cement", "barrel1", "barrel2", "barrel3", "barrel4" };
 
-	// The tool that the hint arrow points at, once it can be dragged.
-	static string Offered()
-	{
-		return tools.FirstOrDefault(t => Play.Find(t).GetComponent<drag4>() != null && Play.Get<drag4>(t).pos.x == Play.Find(t).transform.position.x);
-	}
+	static string Offered() { return tools.FirstOrDefault(t => Play.Find(t).GetComponent<drag4>() != null); }
 
 	[Fact]
 	public void Level_3_mixes_concrete_fills_four_barrels_and_the_truck_takes_them_away()
 	{
 		Play.Start("scene4");
-		while (Player.RunUntil(() => Play.On("next") || Play.On("rots") || Offered() != null, 15) && !Play.On("next"))
-		{
-			Player.Frame();
-			if (Play.On("rots")) Play.Click("rots");
-			else Play.Drag(Offered(), Play.Find(GameManager.Instance.p2 && Offered() != "hoe" ? "truck" : "rots").transform.position);
-		}
+		Play.Through(new[] { "rots" }, Offered, tool => GameManager.Instance.p2 && tool != "hoe" ? "truck" : "rots");
 		var truck = Play.Find("truck").transform;
 		Assert.Equal(-6.75f, truck.position.x, 3);
 		for (int n = 1; n <= 4; n++)

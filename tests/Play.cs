@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -27,6 +28,19 @@ static class Play
 		Player.Press(from);
 		for (int i = 1; i <= 10; i++) Player.Move(from + (to - from) * (i / 10f));
 		Player.Release();
+	}
+
+	// Plays on as a user would until Next is offered: clicks each button offered, drags each object that can be dragged onto its target.
+	public static void Through(string[] buttons, Func<string> dragged, Func<string, string> target)
+	{
+		for (int moves = 0; moves < 200 && Player.RunUntil(() => On("next") || buttons.Any(On) || dragged() != null, 30) && !On("next"); moves++)
+		{
+			Player.Frame();
+			var button = buttons.FirstOrDefault(On);
+			if (button != null) Click(button);
+			else Drag(dragged(), Find(target(dragged())).transform.position);
+		}
+		Assert.True(On("next"));
 	}
 
 	public static string Log(Action play)
