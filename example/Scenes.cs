@@ -14,6 +14,13 @@ public static class Scenes
 			case "scene4": Level3(); break;
 			case "scene5": Level4Walls(); break;
 			case "scene6": Level4Finish(); break;
+			case "scene7": Placing<scene7>("scene7", 11); break;
+			case "scene8":
+				Placing<scene8>("scene8", 12);
+				Make("brush", -10, -2.45f).With<colider8>();
+				Make("paint", -6, -2.45f).Faded().Sized(1, 1);
+				break;
+			case "scene9": Placing<scene9>("scene9", 5); break;
 			case "scene10": EndScreen(); break;
 		}
 	}
@@ -77,7 +84,7 @@ public static class Scenes
 	// A piece that is placed on its outline nameNa: it waits at the start, its outline where it goes, hidden until pressed.
 	static void Outlined(string name, Vector3 start, Vector3 outline)
 	{
-		Make(name, start.x, start.y);
+		Make(name, start.x, start.y).With<SpriteRenderer>();
 		Make(name + "a", outline.x, outline.y).Faded();
 	}
 
@@ -226,5 +233,15 @@ public static class Scenes
 		for (int n = 1; n <= 2; n++) Make("cemented" + n, n * 6 - 9, -2).Sized(1, 1, false);
 		for (int n = 1; n <= 22; n++) Outlined("item" + n, new Vector3(-20, 0), new Vector3(n * 0.6f - 8, 3.5f));
 		for (int n = 1; n <= 5; n++) Make("pilar" + n, n * 2.5f - 8, 1.5f).Faded().Sized(1, 1, false);
+	}
+
+	// Levels 5 and 6: the items wait off screen for their turn to go onto their outlines.
+	static void Placing<T>(string name, int items) where T : Component
+	{
+		MainCamera();
+		Hints(Make(name).With<T>());
+		Make("Arrow").With<tk2dSprite>();
+		Make("click").With<AudioSource>();
+		for (int n = 1; n <= items; n++) Outlined("item" + n, new Vector3(-20, 0), new Vector3(n * 1.2f - 7, 2.5f));
 	}
 }

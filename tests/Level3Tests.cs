@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -6,7 +5,7 @@ public class Level3Tests
 {
 	static readonly string[] tools = { "hoe", "bucket", "cement", "barrel1", "barrel2", "barrel3", "barrel4" };
 
-	static string Offered() { return tools.FirstOrDefault(t => Play.Find(t).GetComponent<drag4>() != null); }
+	static string Offered() { return Play.Offered<drag4>(tools); }
 
 	[Fact]
 	public void Level_3_mixes_concrete_fills_four_barrels_and_the_truck_takes_them_away()

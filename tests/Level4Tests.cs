@@ -1,10 +1,9 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class Level4Tests
 {
-	static string Offered(params string[] names) { return names.FirstOrDefault(n => Play.Find(n)?.GetComponent<drag4>() != null); }
+	static string Offered(params string[] names) { return Play.Offered<drag4>(names); }
 
 	[Fact]
 	public void Walls_level_pours_and_spreads_each_layer_places_each_wall_then_Next_loads_the_finish()

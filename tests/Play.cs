@@ -19,6 +19,9 @@ static class Play
 	public static GameObject Find(string name) { return GameObject.Find(name); }
 	public static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 	public static bool On(string button) { return Get<tk2dButton>(button).enabled; }
+	// The first of the objects that has the drag script T, that is, that can be dragged now.
+	public static string Offered<T>(params string[] names) where T : Component { return names.FirstOrDefault(n => Find(n)?.GetComponent<T>() != null); }
+
 	public static void Click(string name) { Player.Click(Find(name).transform.position); }
 
 	// Presses the object, moves the mouse to the point over a few frames, and lets go.
