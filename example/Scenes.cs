@@ -39,10 +39,10 @@ public static class Scenes
 		return g;
 	}
 
-	static GameObject MainCamera(float x = 0, float y = 0)
+	static GameObject MainCamera()
 	{
 		var g = Make("Main Camera").With<Camera>();
-		g.transform.position = new Vector3(x, y, -10);
+		g.transform.position = new Vector3(0, 0, -10);
 		g.tag = "MainCamera";
 		return g;
 	}
@@ -89,9 +89,9 @@ public static class Scenes
 	}
 
 	// The sounds and particles of a reward: greetN, taskN and prN.
-	static void Rewards(int count = 9)
+	static void Rewards()
 	{
-		for (int n = 1; n <= count; n++)
+		for (int n = 1; n <= 9; n++)
 		{
 			Make("greet" + n).With<AudioSource>();
 			Make("task" + n).With<AudioSource>();
@@ -110,7 +110,6 @@ public static class Scenes
 	static void MainMenu()
 	{
 		MainCamera();
-		Make("music").With<AudioSource>().With<BgSoundController>();
 		var menu = Make("mainmenu").With<mainmenu>();
 		Make("txt", -1.27f, 7).With<tk2dSprite>();
 		Button("play", 0, -1.5f, menu, "loadscene");

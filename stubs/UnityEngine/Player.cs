@@ -8,7 +8,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time { get; internal set; }
-		public static float deltaTime { get; internal set; } = 1 / 60f;
+		public static float deltaTime { get { return 1 / 60f; } }
 	}
 
 	public static class Input
@@ -28,7 +28,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
-		public static int GetInt(string key, int defaultValue = 0) { return ints.TryGetValue(key, out var v) ? v : defaultValue; }
+		public static int GetInt(string key) { return ints.TryGetValue(key, out var v) ? v : 0; }
 		public static void SetInt(string key, int value) { ints[key] = value; }
 		public static void DeleteAll() { ints.Clear(); }
 	}
