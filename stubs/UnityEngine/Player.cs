@@ -147,8 +147,7 @@ namespace UnityEngine
 			{
 				down = false;
 				var p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-				pressed = GameObject.all.Where(g => g.Active).SelectMany(g => g.components.OfType<BoxCollider>())
-					.Where(c => c.enabled && c.Overlaps(p, new Vector3(0, 0, 0)))
+				pressed = Boxes().Where(c => c.Overlaps(p, new Vector3(0, 0, 0)))
 					.OrderBy(c => c.GetComponent<Renderer>()?.sortingOrder ?? 0).LastOrDefault()?.gameObject;
 				pressed?.SendMessage("OnMouseDown");
 			}
@@ -162,6 +161,12 @@ namespace UnityEngine
 			else if (pressed != null) pressed.SendMessage("OnMouseDrag");
 		}
 
+		// The enabled box colliders of the active objects: what the mouse and the triggers can touch.
+		static List<BoxCollider> Boxes()
+		{
+			return GameObject.all.Where(g => g.Active).SelectMany(g => g.components.OfType<BoxCollider>()).Where(c => c.enabled).ToList();
+		}
+
 		static bool Handles(BoxCollider c)
 		{
 			return c.gameObject.components.OfType<MonoBehaviour>().Any(b => MonoBehaviour.Method(b.GetType(), "OnTriggerEnter") != null || MonoBehaviour.Method(b.GetType(), "OnTriggerStay") != null);
@@ -170,7 +175,7 @@ namespace UnityEngine
 		// Overlapping boxes get OnTriggerEnter on the first frame and OnTriggerStay after, both sides; only pairs with a side that handles them.
 		static void Triggers()
 		{
-			var boxes = GameObject.all.Where(g => g.Active).SelectMany(g => g.components.OfType<BoxCollider>()).Where(c => c.enabled).ToList();
+			var boxes = Boxes();
 			var handles = boxes.Select(Handles).ToList();
 			var now = new HashSet<(BoxCollider, BoxCollider)>();
 			for (int i = 0; i < boxes.Count; i++)
