@@ -19,9 +19,7 @@ public class Level3Tests
 			Assert.Equal(truck, Play.Find("barrel" + n).transform.parent);
 			Assert.Equal(-1.79f, Play.Find("barrel" + n).transform.position.y, 3);
 		}
-		Play.Click("next");
-		Assert.Equal(1, PlayerPrefs.GetInt("level4_saves"));
-		Assert.Equal("scene1", Application.loadedLevelName);
+		Play.Next("scene1", "level4_saves");
 	}
 
 	[Fact]

@@ -14,8 +14,7 @@ public class Level4Tests
 		Assert.Equal(46, GameManager.Instance.counter);
 		Assert.Equal(1, Play.Get<SpriteRenderer>("wall46a").color.a);
 		Assert.True(Play.Get<SpriteRenderer>("layer40").color.a > 1);
-		Play.Click("next");
-		Assert.Equal("scene6", Application.loadedLevelName);
+		Play.Next("scene6");
 	}
 
 	[Fact]
@@ -27,8 +26,6 @@ public class Level4Tests
 				: name == "brush" ? "pilar" + GameManager.Instance.count : name + "a");
 		for (int n = 1; n <= 5; n++) Assert.Equal(1, Play.Get<SpriteRenderer>("pilar" + n).color.a);
 		Assert.Equal(1, Play.Get<SpriteRenderer>("item22a").color.a);
-		Play.Click("next");
-		Assert.Equal(1, PlayerPrefs.GetInt("level5_saves"));
-		Assert.Equal("scene1", Application.loadedLevelName);
+		Play.Next("scene1", "level5_saves");
 	}
 }

@@ -13,9 +13,7 @@ public class Levels56Tests
 		Play.Through(new string[0], Item<drag7>, Outline);
 		Assert.Equal(4.79f, Play.Find("Main Camera").transform.position.x, 3);
 		for (int n = 1; n <= 11; n++) Assert.Equal(1, Play.Get<SpriteRenderer>("item" + n + "a").color.a);
-		Play.Click("next");
-		Assert.Equal(1, PlayerPrefs.GetInt("level6_saves"));
-		Assert.Equal("scene1", Application.loadedLevelName);
+		Play.Next("scene1", "level6_saves");
 	}
 
 	[Fact]
@@ -26,8 +24,7 @@ public class Levels56Tests
 		Assert.True(Play.Get<SpriteRenderer>("paint").color.a > 1);
 		Assert.Equal(1, Play.Get<SpriteRenderer>("item12a").color.a);
 		Assert.Contains("Unity ad shown", log);
-		Play.Click("next");
-		Assert.Equal("scene9", Application.loadedLevelName);
+		Play.Next("scene9");
 	}
 
 	[Fact]
@@ -36,9 +33,7 @@ public class Levels56Tests
 		Play.Start("scene9");
 		Play.Through(new string[0], Item<drag9>, Outline);
 		Assert.Equal(1, Play.Get<SpriteRenderer>("item5a").color.a);
-		Play.Click("next");
-		Assert.Equal(1, PlayerPrefs.GetInt("level7_saves"));
-		Assert.Equal("scene1", Application.loadedLevelName);
+		Play.Next("scene1", "level7_saves");
 	}
 
 	[Fact]

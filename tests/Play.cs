@@ -46,6 +46,14 @@ static class Play
 		Assert.True(On("next"));
 	}
 
+	// Presses Next: the level's save (where it has one) is 1 and the next scene loads.
+	public static void Next(string scene, string save = null)
+	{
+		Click("next");
+		if (save != null) Assert.Equal(1, PlayerPrefs.GetInt(save));
+		Assert.Equal(scene, Application.loadedLevelName);
+	}
+
 	public static string Log(Action play)
 	{
 		var log = new StringWriter();
