@@ -3,25 +3,25 @@ using DG.Tweening;
 
 
 public class scene1 : MonoBehaviour {
-	int counting,temping;
-	bool temp1=false;
+	int current,previous;
+	bool chosen=false;
 	public const string level2_saves = "level2_saves";
 	public const string level3_saves = "level3_saves";
 	public const string level4_saves = "level4_saves";
 	public const string level5_saves = "level5_saves";
 	public const string level6_saves = "level6_saves";
 	public const string level7_saves = "level7_saves";
-	bool isOk=false;
+	bool loading=false;
 	public GameObject fill,bad;
 
 	void Awake () {
 		fill.GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0,0,0,1);
-		isOk = false;
+		loading = false;
 	}
 	// Use this for initialization
 	void Start () {
 		Camera.main.aspect = 1.5f;
-		counting = 1;
+		current = 1;
 		TsAdsManager.InitializeAdmobInterstitial ();
 		GameObject.Find("right").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("left").GetComponent<tk2dButton>().enabled = true;
@@ -93,43 +93,43 @@ public class scene1 : MonoBehaviour {
 	}
 	void right_btn()
 	{
-		Debug.Log ("TEMPING:"+temping);
-		Debug.Log ("counting:"+counting);
-		temping = counting;
-		counting +=1 ;
-		if(counting>7)
+		Debug.Log ("previous:"+previous);
+		Debug.Log ("current:"+current);
+		previous = current;
+		current +=1 ;
+		if(current>7)
 		{
-			counting=1;
+			current=1;
 		}
-		iTween.MoveTo(GameObject.Find("t"+temping),iTween.Hash("x",8.16f,"y",-0.57f,"time",0.0001f,
+		iTween.MoveTo(GameObject.Find("t"+previous),iTween.Hash("x",8.16f,"y",-0.57f,"time",0.0001f,
 			"easetype",iTween.EaseType.linear,"oncomplete",string.Empty,
 			"oncompletetarget",this.gameObject));
-		iTween.MoveTo(GameObject.Find("t"+counting),iTween.Hash("x",0f,"y",-0.57f,"time",0.0001f,
+		iTween.MoveTo(GameObject.Find("t"+current),iTween.Hash("x",0f,"y",-0.57f,"time",0.0001f,
 			"easetype",iTween.EaseType.linear,"oncomplete",string.Empty,
 			"oncompletetarget",this.gameObject));
 	}
 	void left_btn()
 	{
-		temping = counting;
-		counting -=1 ;
-		if(counting<1)
+		previous = current;
+		current -=1 ;
+		if(current<1)
 		{
-			counting=7;
+			current=7;
 		}
-		iTween.MoveTo(GameObject.Find("t"+temping),iTween.Hash("x",8.16f,"y",-0.57f,"time",0.0001f,
+		iTween.MoveTo(GameObject.Find("t"+previous),iTween.Hash("x",8.16f,"y",-0.57f,"time",0.0001f,
 			"easetype",iTween.EaseType.linear,"oncomplete",string.Empty,
 			"oncompletetarget",this.gameObject));
-		iTween.MoveTo(GameObject.Find("t"+counting),iTween.Hash("x",0f,"y",-0.57f,"time",0.0001f,
+		iTween.MoveTo(GameObject.Find("t"+current),iTween.Hash("x",0f,"y",-0.57f,"time",0.0001f,
 			"easetype",iTween.EaseType.linear,"oncomplete",string.Empty,
 			"oncompletetarget",this.gameObject));
 
 	}
-	public void step1(int temp)
+	public void step1(int level)
 	{
-		if(!temp1)
+		if(!chosen)
 		{
-			temp1=true;
-			GameManager.Instance.lv=temp;
+			chosen=true;
+			GameManager.Instance.lv=level;
 			Debug.Log ("lv"+GameManager.Instance.lv);
 
 			if(GameManager.Instance.lv==1)
@@ -142,7 +142,7 @@ public class scene1 : MonoBehaviour {
 				GameObject.Find("t3").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("t2").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("t1").GetComponent<tk2dButton>().enabled = false;
-				isOk = true;
+				loading = true;
 			}
 			if(GameManager.Instance.lv==2)
 			{
@@ -157,7 +157,7 @@ public class scene1 : MonoBehaviour {
 				}
 
 
-				isOk = true;
+				loading = true;
 			}
 			if(GameManager.Instance.lv==3)
 			{
@@ -170,7 +170,7 @@ public class scene1 : MonoBehaviour {
 				{
 					GameObject.Find("t"+i).GetComponent<tk2dButton>().enabled = false;
 				}
-				isOk = true;
+				loading = true;
 			}
 			if(GameManager.Instance.lv==4)
 			{
@@ -182,7 +182,7 @@ public class scene1 : MonoBehaviour {
 				{
 					GameObject.Find("t"+i).GetComponent<tk2dButton>().enabled = false;
 				}
-				isOk = true;
+				loading = true;
 			}
 			if(GameManager.Instance.lv==5)
 			{
@@ -194,7 +194,7 @@ public class scene1 : MonoBehaviour {
 				{
 					GameObject.Find("t"+i).GetComponent<tk2dButton>().enabled = false;
 				}
-				isOk = true;
+				loading = true;
 			}
 			if(GameManager.Instance.lv==6)
 			{
@@ -206,7 +206,7 @@ public class scene1 : MonoBehaviour {
 				{
 					GameObject.Find("t"+i).GetComponent<tk2dButton>().enabled = false;
 				}
-				isOk = true;
+				loading = true;
 			}
 
 			if(GameManager.Instance.lv==7)
@@ -219,7 +219,7 @@ public class scene1 : MonoBehaviour {
 				{
 					GameObject.Find("t"+i).GetComponent<tk2dButton>().enabled = false;
 				}
-				isOk = true;
+				loading = true;
 			}
 
 		}
@@ -234,7 +234,7 @@ public class scene1 : MonoBehaviour {
 			Application.LoadLevel("mainmenu");
 			Debug.Log ("mainmenu");
 		}
-		if(isOk)
+		if(loading)
 		{
 			bad.SetActive (true);
 			if(fill.GetComponent<tk2dClippedSprite>().ClipRect.width<=1)
@@ -243,7 +243,7 @@ public class scene1 : MonoBehaviour {
 			}
 			else
 			{
-				isOk = false;
+				loading = false;
 				TsAdsManager.ShowAdmobInterstitial ();
 				GameManager.Instance.p13 = false;
 				GameManager.Instance.p1 = false;
