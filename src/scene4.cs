@@ -7,7 +7,7 @@ public class scene4 : MonoBehaviour {
 	public static scene4 instance;
 	public GameObject hoe,bucket,cement,truck,tire1,tire2;
 	public List<GameObject> barrels = new List<GameObject>();	
-	private float sum;
+	private float barrelX;
 
 
 	// Use this for initialization
@@ -131,8 +131,7 @@ public class scene4 : MonoBehaviour {
 
 	void step7(){
 
-		float x = 0.5f;
-		sum = sum+x;
+		barrelX = barrelX+0.5f;
 
 		GameObject.Find("mixture").GetComponent<ParticleSystem>().Stop();
 		GameObject.Find("rots").GetComponent<tk2dSpriteAnimator>().Stop();
@@ -155,7 +154,7 @@ public class scene4 : MonoBehaviour {
 
 		}
 
-		barrels[GameManager.Instance.counter].transform.DOMove(new Vector3(sum,-2.74f,0f),1.5f)
+		barrels[GameManager.Instance.counter].transform.DOMove(new Vector3(barrelX,-2.74f,0f),1.5f)
 		.OnComplete(() => {
 			GameManager.Instance.snd++;
 			if(GameManager.Instance.snd>9){
@@ -180,7 +179,7 @@ public class scene4 : MonoBehaviour {
 
 	void step8(){
 		print("step8");
-		sum = -3.8f;
+		barrelX = -3.8f;
 		GameObject.Find("bus").GetComponent<AudioSource>().Play();
 		tire1.transform.DORotate(new Vector3(0,0,-360f),2f,RotateMode.LocalAxisAdd).SetEase(Ease.Linear).SetLoops(-1,LoopType.Incremental);
 		tire2.transform.DORotate(new Vector3(0,0,-360f),2f,RotateMode.LocalAxisAdd).SetEase(Ease.Linear).SetLoops(-1,LoopType.Incremental);
@@ -204,18 +203,17 @@ public class scene4 : MonoBehaviour {
 
 
 	public void step10(){
-		float x = 0.5f;
-		sum = sum+x;
+		barrelX = barrelX+0.5f;
 
 		if(GameManager.Instance.counter == 4){
-			barrels[GameManager.Instance.counter].transform.DOMove(new Vector3(sum,-1.79f,0f),1.5f)
+			barrels[GameManager.Instance.counter].transform.DOMove(new Vector3(barrelX,-1.79f,0f),1.5f)
 			.OnComplete(() => {	
 				barrels[GameManager.Instance.counter].transform.parent = truck.transform;
 				step11();
 			});
 		}
 		else{
-			barrels[GameManager.Instance.counter].transform.DOMove(new Vector3(sum,-1.79f,0f),1.5f)
+			barrels[GameManager.Instance.counter].transform.DOMove(new Vector3(barrelX,-1.79f,0f),1.5f)
 			.OnComplete(() => {	
 				barrels[GameManager.Instance.counter].transform.parent = truck.transform;
 				step9();
