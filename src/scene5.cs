@@ -4,7 +4,7 @@ using DG.Tweening;
 
 public class scene5 : MonoBehaviour
 {
-	float nums=1;
+	float cementLeft=1;
 	public GameObject truck, tire1, tire2, cam, bowl, barel, barel2, innerlayer, bg2;
 
 	public void downArrow(float pX,float pY)
@@ -25,7 +25,7 @@ public class scene5 : MonoBehaviour
 
 	void Start ()
 	{
-		Camera.main.aspect = (1.5f);
+		Camera.main.aspect = 1.5f;
 		cam.transform.DOMove (new Vector3 (-4.7f, -1.91f, -10), 2, false).OnComplete (delegate() {
 			GameManager.Instance.counter = 0;
 			step ();
@@ -101,7 +101,7 @@ public class scene5 : MonoBehaviour
 		barel.transform.DORotate (new Vector3 (0, 0, 71.83f), 1, RotateMode.WorldAxisAdd).SetDelay (1.0f).OnComplete (delegate() {
 			barel.transform.GetChild(0).GetComponent<ParticleSystem> ().Play ();
 			bowl.transform.GetChild (0).transform.DOScale (new Vector3 (1, 1, 1), 2).SetDelay(1.0f).OnComplete (delegate() {
-				nums=1;
+				cementLeft=1;
 				barel.transform.DORotate (new Vector3 (0, 0, 0), 1, RotateMode.Fast).SetEase (Ease.Linear).OnComplete (delegate() {
 					GameManager.Instance.snd++;
 
@@ -208,8 +208,8 @@ public class scene5 : MonoBehaviour
 
 	void centerlayerbowl()
 	{
-		nums = nums - 0.2f;
-		bowl.transform.GetChild (0).transform.DOScale (new Vector3 (nums, nums, nums), 0.2f);
+		cementLeft = cementLeft - 0.2f;
+		bowl.transform.GetChild (0).transform.DOScale (new Vector3 (cementLeft, cementLeft, cementLeft), 0.2f);
 	}
 
 	void step5()

@@ -8,7 +8,7 @@ public class scene6 : MonoBehaviour {
 	public GameObject kandi;
 	public GameObject brush;
 	public GameObject paint;
-	float nums=1;
+	float cementLeft=1;
 	
 	public void downArrow(float pX,float pY)
 	{
@@ -56,7 +56,7 @@ public class scene6 : MonoBehaviour {
 
 
 	void step1(){
-		print(string.Empty+GameManager.Instance.counter);
+		print(GameManager.Instance.counter);
 		if(GameManager.Instance.counter==1){
 			bowl.transform.DOMove(new Vector3(-6.49f,-5.70f,0),1).OnComplete(()=>{
 				GameObject.Find("showelP").transform.DOMove(new Vector3(bowl.transform.position.x+0.92f,bowl.transform.position.y+1.19f,bowl.transform.position.z),0.5f).OnComplete(()=>{
@@ -93,8 +93,8 @@ public class scene6 : MonoBehaviour {
 	}
 	
 	void centerlayerbowl(){
-		nums=nums-0.2f;
-		bowl.transform.GetChild(0).transform.DOScale(new Vector3(nums,nums,nums),0.2f);
+		cementLeft=cementLeft-0.2f;
+		bowl.transform.GetChild(0).transform.DOScale(new Vector3(cementLeft,cementLeft,cementLeft),0.2f);
 	}
 	
 	void step5()
@@ -240,7 +240,7 @@ public class scene6 : MonoBehaviour {
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color=new  		Color(1,1,1,1);
 				GameObject.Find("pilar"+GameManager.Instance.count).GetComponent<BoxCollider>().enabled=true;
 				brush.AddComponent<drag6>();
-			});;
+			});
 		});
 	}
 	
