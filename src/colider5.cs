@@ -30,7 +30,7 @@ public class colider5 : MonoBehaviour {
 						other.gameObject.GetComponent<BoxCollider>().enabled = false;
 						this.gameObject.GetComponent<BoxCollider>().enabled = false;
 						this.gameObject.transform.GetChild(0).GetComponent<tk2dSprite>().SortingOrder = 32;
-						this.gameObject.transform.GetChild(0).GetChild(0).transform.GetComponent<SpriteRenderer>().sortingOrder = 33;
+						this.gameObject.transform.GetChild(0).GetChild(0).GetComponent<SpriteRenderer>().sortingOrder = 33;
 						GameObject.Find("scene5").GetComponent<scene5>().step6();
 					}
 			}
@@ -73,32 +73,32 @@ public class colider5 : MonoBehaviour {
 
 			if(other.gameObject.tag == "tag1"){
 				Destroy(this.gameObject.GetComponent<drag5>());
-				this.gameObject.transform.position = new Vector3(other.gameObject.transform.GetChild(0).transform.position.x,other.gameObject.transform.GetChild(0).transform.position.y,other.gameObject.transform.GetChild(0).transform.position.z);
+				this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 
 				this.gameObject.transform.GetChild(0).GetComponent<Animator>().Play("leftWall");
 			}else if(other.gameObject.tag == "tag2"){
 				Destroy(this.gameObject.GetComponent<drag5>());
-				this.gameObject.transform.position = new Vector3(other.gameObject.transform.GetChild(0).transform.position.x,other.gameObject.transform.GetChild(0).transform.position.y,other.gameObject.transform.GetChild(0).transform.position.z);
+				this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 				this.gameObject.transform.GetChild(0).GetComponent<Animator>().Play("backwall");
 			}
 			else if(other.gameObject.tag == "tag3"){
 				Destroy(this.gameObject.GetComponent<drag5>());
-				this.gameObject.transform.position = new Vector3(other.gameObject.transform.GetChild(0).transform.position.x,other.gameObject.transform.GetChild(0).transform.position.y,other.gameObject.transform.GetChild(0).transform.position.z);
+				this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 				this.gameObject.transform.GetChild(0).GetComponent<Animator>().Play("rightwall");
 			}
 			else if(other.gameObject.tag == "tag4"){
 				Destroy(this.gameObject.GetComponent<drag5>());
-				this.gameObject.transform.position = new Vector3(other.gameObject.transform.GetChild(0).transform.position.x,other.gameObject.transform.GetChild(0).transform.position.y,other.gameObject.transform.GetChild(0).transform.position.z);
+				this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 				this.gameObject.transform.GetChild(0).GetComponent<Animator>().Play("samllwall");
 			}
 			else if(other.gameObject.tag == "tag5"){
 				Destroy(this.gameObject.GetComponent<drag5>());
-				this.gameObject.transform.position = new Vector3(other.gameObject.transform.GetChild(0).transform.position.x,other.gameObject.transform.GetChild(0).transform.position.y,other.gameObject.transform.GetChild(0).transform.position.z);
+				this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 				this.gameObject.transform.GetChild(0).GetComponent<Animator>().Play("leftWall1");
 			}
 			else if(other.gameObject.tag == "tag6"){
 				Destroy(this.gameObject.GetComponent<drag5>());
-				this.gameObject.transform.position = new Vector3(other.gameObject.transform.GetChild(0).transform.position.x,other.gameObject.transform.GetChild(0).transform.position.y,other.gameObject.transform.GetChild(0).transform.position.z);
+				this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 				this.gameObject.transform.GetChild(0).GetComponent<Animator>().Play("rightwall1");
 			}	
 

@@ -36,7 +36,7 @@ public class colider6 : MonoBehaviour {
 
 		if(this.gameObject.name == "showelP" && other.gameObject.name == "layer"+GameManager.Instance.counter){
 			Destroy(this.gameObject.GetComponent<drag6>());
-			this.gameObject.transform.position = other.gameObject.transform.GetChild(0).transform.position;
+			this.gameObject.transform.position = other.gameObject.transform.GetChild(0).position;
 		}
 
 		if(this.gameObject.name == "kandi" && other.gameObject.name == "cemented"+GameManager.Instance.count){

@@ -100,7 +100,7 @@ public class scene5 : MonoBehaviour
 		barel.transform.DOMove (new Vector3 (-7.11f, -3.8f, 0), 1, false);
 		barel.transform.DORotate (new Vector3 (0, 0, 71.83f), 1, RotateMode.WorldAxisAdd).SetDelay (1.0f).OnComplete (delegate() {
 			barel.transform.GetChild(0).GetComponent<ParticleSystem> ().Play ();
-			bowl.transform.GetChild (0).transform.DOScale (new Vector3 (1, 1, 1), 2).SetDelay(1.0f).OnComplete (delegate() {
+			bowl.transform.GetChild (0).DOScale (new Vector3 (1, 1, 1), 2).SetDelay(1.0f).OnComplete (delegate() {
 				cementLeft=1;
 				barel.transform.DORotate (new Vector3 (0, 0, 0), 1, RotateMode.Fast).SetEase (Ease.Linear).OnComplete (delegate() {
 					GameManager.Instance.snd++;
@@ -209,7 +209,7 @@ public class scene5 : MonoBehaviour
 	void centerlayerbowl()
 	{
 		cementLeft = cementLeft - 0.2f;
-		bowl.transform.GetChild (0).transform.DOScale (new Vector3 (cementLeft, cementLeft, cementLeft), 0.2f);
+		bowl.transform.GetChild (0).DOScale (new Vector3 (cementLeft, cementLeft, cementLeft), 0.2f);
 	}
 
 	void step5()

@@ -94,7 +94,7 @@ public class scene6 : MonoBehaviour {
 	
 	void centerlayerbowl(){
 		cementLeft=cementLeft-0.2f;
-		bowl.transform.GetChild(0).transform.DOScale(new Vector3(cementLeft,cementLeft,cementLeft),0.2f);
+		bowl.transform.GetChild(0).DOScale(new Vector3(cementLeft,cementLeft,cementLeft),0.2f);
 	}
 	
 	void step5()
