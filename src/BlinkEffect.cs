@@ -3,7 +3,6 @@ using System.Collections;
 
 public class BlinkEffect : MonoBehaviour {
 
-	float time;
 	// Use this for initialization
 	void Start () {
 		StartCoroutine (blinkEffect());
@@ -18,14 +17,11 @@ public class BlinkEffect : MonoBehaviour {
 	{
         this.gameObject.GetComponent<tk2dSprite>().color = new Color(1,1,1, 0);
 
-		time = Random.Range (0f,1f); 
-
-		yield return new WaitForSeconds(time);
+		yield return new WaitForSeconds(Random.Range (0f,1f));
 
         this.gameObject.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 
-        time = Random.Range (0f,1f); 
-		yield return new WaitForSeconds(time);
+		yield return new WaitForSeconds(Random.Range (0f,1f));
 		StartCoroutine (blinkEffect());
 	}
 }

@@ -12,10 +12,10 @@ public class bgScrollling : MonoBehaviour {
 		
 		savedOffset = GetComponent<Renderer>().sharedMaterial.GetTextureOffset ("_MainTex");
 
-        GameObject.Find("collision").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 50;
+        GameObject.Find("collision").GetComponent<Renderer>().sortingOrder = 50;
         GameObject.Find("collision").GetComponent<ParticleSystem>().Play();
 
-        GameObject.Find("partical1").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 50;
+        GameObject.Find("partical1").GetComponent<Renderer>().sortingOrder = 50;
         GameObject.Find("partical1").GetComponent<ParticleSystem>().Play();
 
     }
@@ -24,8 +24,7 @@ public class bgScrollling : MonoBehaviour {
 
 		float offset = Mathf.Repeat (Time.time * speed, 1f);
         Debug.Log("X1 :" + offset);
-        Vector2 offectX = new Vector2(offset,0);
-		GetComponent<Renderer>().sharedMaterial.SetTextureOffset ("_MainTex", offectX);
+		GetComponent<Renderer>().sharedMaterial.SetTextureOffset ("_MainTex", new Vector2(offset,0));
 
 	}
 	
