@@ -18,7 +18,7 @@ public class ScreensTests
 		Assert.Equal("scene1", Application.loadedLevelName);
 	}
 
-	static void Level_select(int open = 0)
+	static void LevelSelect(int open = 0)
 	{
 		Play.Start("mainmenu");
 		for (int n = 2; n <= open; n++) PlayerPrefs.SetInt("level" + n + "_saves", 1);
@@ -31,7 +31,7 @@ public class ScreensTests
 	[Fact]
 	public void Level_select_arrows_wrap_over_the_seven_levels_and_Escape_goes_back()
 	{
-		Level_select();
+		LevelSelect();
 		Play.Click("left");
 		Player.Run(0.1f);
 		Assert.Equal(0, Centre(7));
@@ -80,7 +80,7 @@ public class ScreensTests
 		var scenes = new[] { "", "scene2", "scene3", "scene4", "scene5", "scene7", "scene8", "scene10" };
 		for (int n = 1; n <= 7; n++)
 		{
-			Level_select(7);
+			LevelSelect(7);
 			GameManager.Instance.counter = 5;
 			GameManager.Instance.count = 3;
 			GameManager.Instance.p1 = GameManager.Instance.p13 = true;

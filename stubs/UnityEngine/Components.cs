@@ -7,8 +7,8 @@ namespace UnityEngine
 	// An orthographic camera over a fixed screen of 1200 x 800 pixels, 80 pixels to a world unit.
 	public class Camera : Behaviour
 	{
-		const float Half_width = 600, Half_height = 400, Pixels = 80;
-		public float aspect = Half_width / Half_height;
+		const float HalfWidth = 600, HalfHeight = 400, Pixels = 80;
+		public float aspect = HalfWidth / HalfHeight;
 
 		public static Camera main
 		{
@@ -17,13 +17,13 @@ namespace UnityEngine
 
 		public Vector3 ScreenToWorldPoint(Vector3 p)
 		{
-			return transform.position + new Vector3((p.x - Half_width) / Pixels, (p.y - Half_height) / Pixels, p.z);
+			return transform.position + new Vector3((p.x - HalfWidth) / Pixels, (p.y - HalfHeight) / Pixels, p.z);
 		}
 
 		public Vector3 WorldToScreenPoint(Vector3 w)
 		{
 			var d = w - transform.position;
-			return new Vector3(d.x * Pixels + Half_width, d.y * Pixels + Half_height, d.z);
+			return new Vector3(d.x * Pixels + HalfWidth, d.y * Pixels + HalfHeight, d.z);
 		}
 	}
 
