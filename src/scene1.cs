@@ -135,7 +135,6 @@ public class scene1 : MonoBehaviour {
 			if(GameManager.Instance.lv==1)
 			{
 
-				GameManager.Instance.lv=1;
 				Debug.Log ("test1");
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
@@ -147,7 +146,6 @@ public class scene1 : MonoBehaviour {
 			if(GameManager.Instance.lv==2)
 			{
 
-				GameManager.Instance.lv=2;
 				Debug.Log ("test2");
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
@@ -162,7 +160,6 @@ public class scene1 : MonoBehaviour {
 			if(GameManager.Instance.lv==3)
 			{
 
-				GameManager.Instance.lv=3;
 				Debug.Log (GameManager.Instance.lv);
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
@@ -174,7 +171,6 @@ public class scene1 : MonoBehaviour {
 			}
 			if(GameManager.Instance.lv==4)
 			{
-				GameManager.Instance.lv=4;
 				Debug.Log (GameManager.Instance.lv);
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
@@ -186,7 +182,6 @@ public class scene1 : MonoBehaviour {
 			}
 			if(GameManager.Instance.lv==5)
 			{
-				GameManager.Instance.lv=5;
 				Debug.Log (GameManager.Instance.lv);
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
@@ -198,7 +193,6 @@ public class scene1 : MonoBehaviour {
 			}
 			if(GameManager.Instance.lv==6)
 			{
-				GameManager.Instance.lv=6;
 				Debug.Log (GameManager.Instance.lv);
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
@@ -211,7 +205,6 @@ public class scene1 : MonoBehaviour {
 
 			if(GameManager.Instance.lv==7)
 			{
-				GameManager.Instance.lv=7;
 				Debug.Log (GameManager.Instance.lv);
 				GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
